@@ -29,6 +29,7 @@ public class enemy : MonoBehaviour {
 			jumpHeight = 300f;
 		}
 		score = 0;
+		GLOBAL.opponentScore = 0;
 		// Layers 10 and 11 stop colliding with each other.
 		Physics2D.IgnoreLayerCollision (10, 11);
 	}

@@ -13,6 +13,7 @@ public class playerControl : MonoBehaviour {
 		// Starts as airborne, so no jump is possible until ground contact.
 		jumped = true;
 		score = 0;
+		GLOBAL.teamScore = 0;
 		// Layers 8 and 9 stop colliding with each other.
 		Physics2D.IgnoreLayerCollision (8, 9);
 	}
