@@ -31,4 +31,61 @@ public class MatchTests {
 		Assert.True (Start.At (looks[8], "player")[1] > -1.8);
 		Assert.InRange (Start.At (looks[9], "player")[0], -2.65, -2.55);
 	}
+
+	[Fact]
+	public void OpponentChasesJumpsAndKicksTowardsThePlayersGoal () {
+		// After the player's kick the ball flies over the opponent, which jumps for it; then it
+		// takes the ball at the kick-off and kicks it into the left goal.
+		string[] looks = Start.Looks (Start.Exhibition + Start.Kick + "look\nwait 0.5\nlook\nwait 8.5\nlook\nwait 1.5\nlook\n");
+		Assert.True (Start.At (looks[1], "enemy")[0] < Start.At (looks[0], "enemy")[0]);
+		Assert.True (Start.At (looks[1], "enemy")[1] > -1.7);
+		float[] ball = Start.At (looks[2], "ball"), kicked = Start.At (looks[3], "ball");
+		Assert.True (kicked[0] < ball[0] - 1);
+		Assert.Contains ("text score: 1-1", looks[3]);
+	}
+
+	[Fact]
+	public void GoalsScoreShowTheBannerAndResetToAlternatingKickOffs () {
+		string[] looks = Start.Looks (Start.Exhibition + Start.Kick + "wait 2.75\nlook\nwait 2.75\nlook\nwait 6\nlook\nwait 1.75\nlook\n");
+		Assert.Matches ("sound: goal[1-4]\n", looks[0]);
+		Assert.Contains ("sprite goal: goal banner\n", looks[0]);
+		Assert.Contains ("text score: 1-0\n", looks[0]);
+		Assert.Equal (new float[] { -4, -2 }, Start.At (looks[1], "player"));
+		Assert.Equal (new float[] { -2, 0 }, Start.At (looks[1], "ball"));
+		Assert.DoesNotContain ("goal banner", looks[1]);
+		Assert.Contains ("text score: 1-1\n", looks[2]);
+		Assert.Equal (new float[] { 2, 0 }, Start.At (looks[3], "ball"));
+		Assert.Equal (4, Start.At (looks[3], "enemy")[0], 0);
+	}
+
+	[Fact]
+	public void ClockCountsDownToTheResultAndItsMainMenuButton () {
+		string folder = Start.Saved ();
+		string[] looks = Start.Looks (Start.Menu + "click settingsBtn\nclick 1 min\n" + Start.Exhibition.Substring (Start.Menu.Length)
+			+ "click startCountDown\nlook\nwait 1\nlook\nwait 58.5\nlook\nwait 1.5\nlook\nclick mainMenuBtn\nlook\n", folder);
+		Assert.Contains ("text time: 1:00\n", looks[0]);
+		Assert.Contains ("text time: 0:59\n", looks[1]);
+		Assert.Contains ("text time: 0:01\n", looks[2]);
+		Assert.Contains ("sound: whistle\n", looks[3]);
+		Assert.Contains ("sprite background: menu background\n", looks[3]);
+		Assert.Contains ("panel resultPanel\nsprite team: name 7\nsprite opponent: name 10\ntext teamScore: " + Start.Pref (folder, "playerScore")
+			+ "\ntext opponentScore: " + Start.Pref (folder, "enemyScore") + "\n", looks[3]);
+		Assert.DoesNotContain ("body", looks[3]);
+		Assert.StartsWith ("ad: inapp\n", looks[4]);
+		Assert.Contains ("panel iconsMenu\n", looks[4]);
+		Assert.DoesNotContain ("resultPanel", looks[4]);
+	}
+
+	[Fact]
+	public void PauseFreezesResumeGoesOnAndMainMenuLeaves () {
+		string[] looks = Start.Looks (Start.Exhibition + "click startCountDown\nwait 1\nclick pauseBtn\nwait 0.5\nlook\nwait 2\nlook\n"
+			+ "click resumeBtn\nwait 1\nlook\nkey Escape 0.5\nlook\nclick pauseMainMenu\nlook\n");
+		Assert.Contains ("panel pausepanel\n", looks[0]);
+		Assert.Equal (looks[0].Substring (looks[0].IndexOf ("body")), looks[1].Substring (looks[1].IndexOf ("body")));
+		Assert.DoesNotContain ("pausepanel", looks[2]);
+		Assert.NotEqual (Start.At (looks[1], "enemy"), Start.At (looks[2], "enemy"));
+		Assert.Contains ("panel pausepanel\n", looks[3]);
+		Assert.Contains ("panel iconsMenu\n", looks[4]);
+		Assert.DoesNotContain ("body", looks[4]);
+	}
 }
