@@ -61,8 +61,10 @@ public class MatchTests {
 	[Fact]
 	public void ClockCountsDownToTheResultAndItsMainMenuButton () {
 		string folder = Start.Saved ();
-		string[] looks = Start.Looks (Start.Menu + "click settingsBtn\nclick 1 min\n" + Start.Exhibition.Substring (Start.Menu.Length)
-			+ "click startCountDown\nlook\nwait 1\nlook\nwait 58.5\nlook\nwait 1.5\nlook\nclick mainMenuBtn\nlook\n", folder);
+		// A match left after the opponent's goal counts nothing towards the next one.
+		string exhibition = Start.Exhibition.Substring (Start.Menu.Length);
+		string[] looks = Start.Looks (Start.Menu + "click settingsBtn\nclick 1 min\n" + exhibition + "click startCountDown\nwait 5\nclick pauseBtn\nwait 0.5\nclick pauseMainMenu\n"
+			+ exhibition + "click startCountDown\nlook\nwait 1\nlook\nwait 58.5\nlook\nwait 1.5\nlook\nclick mainMenuBtn\nlook\n", folder);
 		Assert.Contains ("text time: 1:00\n", looks[0]);
 		Assert.Contains ("text time: 0:59\n", looks[1]);
 		Assert.Contains ("text time: 0:01\n", looks[2]);
