@@ -189,17 +189,13 @@ static class Program {
 		Box (ball, 0.5f, 0.5f, 0, "ball");
 		Box (Obj ("ground", scene, 0, -3), 20, 1, 0, "ground");
 		Lgoaldetec left = Obj ("left goal", scene, -7.5f, -1).AddComponent<Lgoaldetec> ();
-		Box (left.gameObject, 1, 3).isTrigger = true;
-		left.goal1 = Clip ("goal1");
-		left.goal2 = Clip ("goal2");
-		left.goal3 = Clip ("goal3");
-		left.goal4 = Clip ("goal4");
 		Rgoaldetec right = Obj ("right goal", scene, 7.5f, -1).AddComponent<Rgoaldetec> ();
+		Box (left.gameObject, 1, 3).isTrigger = true;
 		Box (right.gameObject, 1, 3).isTrigger = true;
-		right.goal1 = left.goal1;
-		right.goal2 = left.goal2;
-		right.goal3 = left.goal3;
-		right.goal4 = left.goal4;
+		left.goal1 = right.goal1 = Clip ("goal1");
+		left.goal2 = right.goal2 = Clip ("goal2");
+		left.goal3 = right.goal3 = Clip ("goal3");
+		left.goal4 = right.goal4 = Clip ("goal4");
 
 		GameObject banner = Obj ("goal", scene);
 		Draw (banner, "goal banner");
@@ -264,8 +260,9 @@ static class Program {
 		string line;
 		while ((line = Console.ReadLine ()) != null) {
 			string[] words = line.Trim ().Split (' ');
-			string name = string.Join (" ", words.Skip (1).Take (words.Length - 2));
-			GameObject target = GameObject.Find (words[0] == "click" ? string.Join (" ", words.Skip (1)) : name);
+			// click takes the rest of the line as a name, touch a name and then seconds.
+			string name = string.Join (" ", words.Skip (1).Take (words[0] == "touch" ? words.Length - 2 : words.Length));
+			GameObject target = GameObject.Find (name);
 			if (words[0] == "" || words[0].StartsWith ("#")) {
 				continue;
 			} else if (words[0] == "look") {
@@ -277,8 +274,8 @@ static class Program {
 				Input.held.Add (key);
 				Run (Seconds (words[2]));
 				Input.held.Remove (key);
-			} else if (target == null) {
-				Console.WriteLine ("nothing active is called " + (words[0] == "click" ? string.Join (" ", words.Skip (1)) : name));
+			} else if ((words[0] == "click" || words[0] == "touch") && target == null) {
+				Console.WriteLine ("nothing active is called " + name);
 			} else if (words[0] == "click") {
 				Engine.Click (target);
 				Engine.Frame ();
