@@ -260,9 +260,9 @@ static class Program {
 		string line;
 		while ((line = Console.ReadLine ()) != null) {
 			string[] words = line.Trim ().Split (' ');
-			// click takes the rest of the line as a name, touch a name and then seconds.
-			string name = string.Join (" ", words.Skip (1).Take (words[0] == "touch" ? words.Length - 2 : words.Length));
-			GameObject target = GameObject.Find (name);
+			// click takes the rest of the line as a name, touch a name for each finger and then seconds.
+			string[] names = words[0] == "touch" ? words[1..^1] : new[] { string.Join (" ", words.Skip (1)) };
+			GameObject[] targets = names.Select (GameObject.Find).ToArray ();
 			if (words[0] == "" || words[0].StartsWith ("#")) {
 				continue;
 			} else if (words[0] == "look") {
@@ -274,21 +274,19 @@ static class Program {
 				Input.held.Add (key);
 				Run (Seconds (words[2]));
 				Input.held.Remove (key);
-			} else if ((words[0] == "click" || words[0] == "touch") && target == null) {
-				Console.WriteLine ("nothing active is called " + name);
+			} else if ((words[0] == "click" || words[0] == "touch") && targets.Contains (null)) {
+				Console.WriteLine ("nothing active is called " + names[Array.IndexOf (targets, null)]);
 			} else if (words[0] == "click") {
-				Engine.Click (target);
+				Engine.Click (targets[0]);
 				Engine.Frame ();
 			} else if (words[0] == "touch") {
-				Touch touch = new Touch { phase = TouchPhase.Began, position = target.transform.position };
-				for (int frame = (int)Math.Round (Seconds (words[2]) * 60); frame > 0; frame--) {
-					Input.touches = new List<Touch> { touch };
+				TouchPhase phase = TouchPhase.Began;
+				for (int frame = (int)Math.Round (Seconds (words[^1]) * 60); frame >= 0; frame--) {
+					phase = frame == 0 ? TouchPhase.Ended : phase;
+					Input.touches = targets.Select (target => new Touch { phase = phase, position = target.transform.position }).ToList ();
 					Engine.Frame ();
-					touch.phase = TouchPhase.Stationary;
+					phase = TouchPhase.Stationary;
 				}
-				touch.phase = TouchPhase.Ended;
-				Input.touches = new List<Touch> { touch };
-				Engine.Frame ();
 				Input.touches.Clear ();
 			} else {
 				Console.WriteLine ("unknown command: " + line);

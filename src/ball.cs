@@ -67,6 +67,10 @@ public class ball : MonoBehaviour {
 		GetComponent<Rigidbody2D>().velocity = Vector2.zero;
 		GetComponent<Rigidbody2D>().angularVelocity = 0f;
 		yield return new WaitForSeconds (2f);
+		// Only the first reset to end clears the flag and switches sides.
+		if (goal == false) {
+			yield break;
+		}
 		goal = false;
 
 		if (myball) {

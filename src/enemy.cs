@@ -11,6 +11,7 @@ public class enemy : MonoBehaviour {
 	
 	public static int score;
 	public static bool goal;
+	bool played;
 	
 	// Use this for initialization
 	void Start () {
@@ -70,8 +71,13 @@ public class enemy : MonoBehaviour {
 
 	IEnumerator resetPos(){
 		transform.position = new Vector2(4f,-1.9f);
-		GetComponent<AudioSource> ().Play ();
+		// A reset starts on each frame of the flag; only the first plays the sound.
+		if (played == false) {
+			played = true;
+			GetComponent<AudioSource> ().Play ();
+		}
 		yield return new WaitForSeconds (2f);
 		goal = false;
+		played = false;
 	}
 }

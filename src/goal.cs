@@ -21,10 +21,10 @@ public class goal : MonoBehaviour {
 	// Update is called once per frame
 	void Update () {
 		// The scored banner stays hidden until a goal, then shows for 2 seconds before every actor
-		// is reset.
+		// is reset; showing it starts the one goalAnim of that goal.
 		if (gooal == false) {
 			GetComponent<Renderer>().enabled = false;
-		} else {
+		} else if (GetComponent<Renderer>().enabled == false) {
 			StartCoroutine(goalAnim());
 		}
 		// Touch controls work only while a finger is held still; lifting it off the shoot button
@@ -35,10 +35,10 @@ public class goal : MonoBehaviour {
 				Vector2 tPos = new Vector2(worldPoint.x, worldPoint.y);
 				Collider2D collider = Physics2D.OverlapPoint(tPos);
 				if(collider){
-					// Holding still anywhere except the shoot button also retracts the foot.
+					// Holding still on anything but the shoot button and the arrows retracts the foot.
 					if(collider.transform.gameObject.name == "shoot-btn") {
 						foot.shootball ();
-					}else {
+					}else if(!collider.transform.gameObject.name.StartsWith ("arrow-")) {
 						foot.unshootball ();
 					}
 					if(collider.transform.gameObject.name == "arrow-left"){

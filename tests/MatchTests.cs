@@ -30,6 +30,9 @@ public class MatchTests {
 		Assert.True (Start.At (looks[7], "player")[1] > -1.8);
 		Assert.True (Start.At (looks[8], "player")[1] > -1.8);
 		Assert.InRange (Start.At (looks[9], "player")[0], -2.65, -2.55);
+		// Holding the shoot button and an arrow at once kicks on the move.
+		looks = Start.Looks (Start.Exhibition + "click startCountDown\nwait 0.5\ntouch shoot-btn arrow-right 0.45\nwait 2.75\nlook\n");
+		Assert.Contains ("text score: 1-0\n", looks[0]);
 	}
 
 	[Fact]
@@ -46,7 +49,8 @@ public class MatchTests {
 
 	[Fact]
 	public void GoalsScoreShowTheBannerAndResetToAlternatingKickOffs () {
-		string[] looks = Start.Looks (Start.Exhibition + Start.Kick + "wait 2.75\nlook\nwait 2.75\nlook\nwait 6\nlook\nwait 1.75\nlook\n");
+		// A pause in the kick-off hold leaves the next kick-off on the other side all the same.
+		string[] looks = Start.Looks (Start.Exhibition + Start.Kick + "wait 2.75\nlook\nwait 2.75\nlook\nclick pauseBtn\nwait 0.55\nclick resumeBtn\nwait 6\nlook\nwait 1.75\nlook\n");
 		Assert.Matches ("sound: goal[1-4]\n", looks[0]);
 		Assert.Contains ("sprite goal: goal banner\n", looks[0]);
 		Assert.Contains ("text score: 1-0\n", looks[0]);
@@ -56,6 +60,7 @@ public class MatchTests {
 		Assert.Contains ("text score: 1-1\n", looks[2]);
 		Assert.Equal (new float[] { 2, 0 }, Start.At (looks[3], "ball"));
 		Assert.Equal (4, Start.At (looks[3], "enemy")[0], 0);
+		Assert.Equal (2, string.Concat (looks).Split ("sound: kick-off").Length - 1);
 	}
 
 	[Fact]
