@@ -282,7 +282,7 @@ static class Program {
 			} else if (words[0] == "touch") {
 				TouchPhase phase = TouchPhase.Began;
 				for (int frame = (int)Math.Round (Seconds (words[^1]) * 60); frame >= 0; frame--) {
-					phase = frame == 0 ? TouchPhase.Ended : phase;
+					if (frame == 0) phase = TouchPhase.Ended;
 					Input.touches = targets.Select (target => new Touch { phase = phase, position = target.transform.position }).ToList ();
 					Engine.Frame ();
 					phase = TouchPhase.Stationary;
