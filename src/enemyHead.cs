@@ -7,9 +7,8 @@ public class enemyHead : MonoBehaviour {
 	// Use this for initialization
 	void Start () {
 		globals = GameObject.Find ("GLOBAL");
-		GetTeam getTeam = (GetTeam)globals.GetComponent(typeof(GetTeam));
 		// The face sprite comes from the saved opponent number, turned into a string key.
-		GetComponent<SpriteRenderer>().sprite = getTeam.getFace (PlayerPrefs.GetInt ("opponent").ToString());
+		GetComponent<SpriteRenderer>().sprite = globals.GetComponent<GetTeam>().getFace (PlayerPrefs.GetInt ("opponent").ToString());
 	}
 	
 	// Update is called once per frame

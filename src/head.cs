@@ -7,7 +7,7 @@ public class head : MonoBehaviour {
 	// Use this for initialization
 	void Start () {
 		globals = GameObject.Find ("GLOBAL");
-		GetTeam getTeam = (GetTeam)globals.GetComponent(typeof(GetTeam));
+		GetTeam getTeam = globals.GetComponent<GetTeam>();
 		// Competition mode reads the face key from team1, while other modes read it from team.
 		if (PlayerPrefs.GetString ("mode") == "com") {
 			GetComponent<SpriteRenderer>().sprite = getTeam.getFace (PlayerPrefs.GetInt ("team1").ToString());

@@ -25,7 +25,7 @@ public class resultPanel : MonoBehaviour {
 	/// points.
 	/// </summary>
 	public void showScore (){
-        GetTeam gt = (GetTeam)globals.GetComponent(typeof(GetTeam));
+        GetTeam gt = globals.GetComponent<GetTeam>();
         if(PlayerPrefs.GetString("mode")=="com"){
             transform.FindChild("advance").gameObject.SetActive(true);
             transform.FindChild("separator").gameObject.SetActive(true);

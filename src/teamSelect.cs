@@ -92,8 +92,7 @@ public class teamSelect : MonoBehaviour {
 			PlayerPrefs.SetInt("team4",key[2]);
 
 			// The prefs are written before refrech so that the table reads the new teams.
-			comTable callForFunc = (comTable)table.GetComponent (typeof(comTable));
-			callForFunc.refrech ();
+			table.GetComponent<comTable>().refrech ();
 			comTable.pass = false;
 			groups.show = false;
 			Overlay.show = false;

@@ -59,9 +59,6 @@ namespace UnityEngine {
 		public T GetComponent<T> () where T : Component {
 			return components.OfType<T> ().FirstOrDefault ();
 		}
-		public Component GetComponent (Type type) {
-			return components.FirstOrDefault (type.IsInstanceOfType);
-		}
 		// A name, or a path such as "group A/Team 3/flag"; active objects only.
 		public static GameObject Find (string name) {
 			string[] path = name.Split ('/');
