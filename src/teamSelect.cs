@@ -15,14 +15,13 @@ public class teamSelect : MonoBehaviour {
 	{	
 		// The parent name must look like "Team 12", because its second space-separated token is
 		// the team number. Otherwise the index or the Parse call throws.
-		string selectedTeamName = this.transform.parent.name.ToString().Split(' ')[1];
-		int selectedTeamNamer = int.Parse(selectedTeamName);
-		Debug.Log(selectedTeamNamer);
+		int selectedTeamNumber = int.Parse(this.transform.parent.name.Split(' ')[1]);
+		Debug.Log(selectedTeamNumber);
 
 
 		//EXH
 		if (GLOBAL.actualStat == 4) {
-			PlayerPrefs.SetInt ("opponent", selectedTeamNamer);
+			PlayerPrefs.SetInt ("opponent", selectedTeamNumber);
 			GLOBAL.actualStat = 10;
 			groups.show = false;
 			Overlay.show = false;
@@ -39,7 +38,7 @@ public class teamSelect : MonoBehaviour {
 			groupHClick.show = false;
 			StartCoroutine("startExh");
 		} else if (GLOBAL.actualStat == 6) { //COM
-			PlayerPrefs.SetInt("team1",selectedTeamNamer);
+			PlayerPrefs.SetInt("team1",selectedTeamNumber);
 			PlayerPrefs.SetInt("comStat",2);
 			GLOBAL.actualStat = 7;
 
@@ -60,33 +59,33 @@ public class teamSelect : MonoBehaviour {
 			List<int> F = new List<int>() { 21, 22, 23, 24 };
 			List<int> E = new List<int>() { 17, 18, 19, 20 };
 			List<int> key = new List<int>();
-			if (A.Contains(selectedTeamNamer)) {
+			if (A.Contains(selectedTeamNumber)) {
 				key = A;
 			}
-			if (B.Contains(selectedTeamNamer)) {
+			if (B.Contains(selectedTeamNumber)) {
 				key = B;
 			}
-			if (C.Contains(selectedTeamNamer)) {
+			if (C.Contains(selectedTeamNumber)) {
 				key = C;
 			}
-			if (D.Contains(selectedTeamNamer)) {
+			if (D.Contains(selectedTeamNumber)) {
 				key = D;
 			}
-			if (H.Contains(selectedTeamNamer)) {
+			if (H.Contains(selectedTeamNumber)) {
 				key = H;
 			}
-			if (G.Contains(selectedTeamNamer)) {
+			if (G.Contains(selectedTeamNumber)) {
 				key = G;
 			}
-			if (F.Contains(selectedTeamNamer)) {
+			if (F.Contains(selectedTeamNumber)) {
 				key = F;
 			}
-			if (E.Contains(selectedTeamNamer)) {
+			if (E.Contains(selectedTeamNumber)) {
 				key = E;
 			}
 			// The other three group members become the opponents. For example, picking 6 gives
 			// team2=5, team3=7 and team4=8.
-			key.Remove(selectedTeamNamer);
+			key.Remove(selectedTeamNumber);
 			PlayerPrefs.SetInt("team2",key[0]);
 			PlayerPrefs.SetInt("team3",key[1]);
 			PlayerPrefs.SetInt("team4",key[2]);
@@ -109,7 +108,7 @@ public class teamSelect : MonoBehaviour {
 			groupHClick.show = false;
 			Debug.Log ("UCL: " + PlayerPrefs.GetInt ("team"));
 		} else { // Normal set team
-			PlayerPrefs.SetInt ("team", selectedTeamNamer);
+			PlayerPrefs.SetInt ("team", selectedTeamNumber);
 			Overlay.show = false;
 			groupAClick.show = false;
 			groupBClick.show = false;
